@@ -7,8 +7,10 @@ using DotNettyFrom.generatecmd;
 using DotNettyFrom.netty;
 using DotNettyFrom.util;
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -42,6 +44,7 @@ namespace DotNettyFrom
             {
                 MessageBox.Show("Access数据库文件不存在! 强制退出程序!");
                 Application.Exit();
+                return;
             }
 
             DbHelper.Init("");
@@ -187,6 +190,8 @@ namespace DotNettyFrom
                 // the device must be chosen before connecting.
                 CmdGenetor.Genetor.DeviceId = TbDeviceId.Text.Trim();
                 UpdateUiComponent();
+                DbHelper.GetInstance().InsertHistory(SystemConfig.IpHisType, TbHost.Text.Trim());
+                DbHelper.GetInstance().InsertHistory(SystemConfig.AddrHisType, TbDeviceId.Text.Trim());
             }
             catch (SocketException e)
             {
@@ -256,6 +261,7 @@ namespace DotNettyFrom
         private void BtnLogin_Click(object sender, EventArgs e)
         {
             BeforeConnection();
+            DbHelper.GetInstance().InsertHistory(SystemConfig.CcidHisType, TbCCID.Text.Trim());
             Task.Factory.StartNew(() =>
             {
                 //CCID
@@ -275,6 +281,7 @@ namespace DotNettyFrom
         private void BtnSendData_Click(object sender, EventArgs e)
         {
             string data = TbSendData.Text.Trim();
+            DbHelper.GetInstance().InsertHistory(SystemConfig.SendHisType, data);
             _nettyClient?.SendData(data);
         }
 
@@ -383,7 +390,13 @@ namespace DotNettyFrom
         /// <param name="result"></param>
         private void Hd_HistoryHandler(string type, string result)
         {
-
+            switch (int.Parse(type))
+            {
+                case SystemConfig.IpHisType: TbHost.Text = result; break;
+                case SystemConfig.AddrHisType: TbDeviceId.Text = result; break;
+                case SystemConfig.SendHisType: TbSendData.Text = result; break;
+                case SystemConfig.CcidHisType: TbCCID.Text = result; break;
+            }
         }
 
         /// <summary>
@@ -476,7 +489,27 @@ namespace DotNettyFrom
                 {
                     return;
                 }
+                var fields = SplitCmdOrReport(cmd.Trim());
+                if (fields != null)
+                {
+                    // One flat JSON object of the fields, put on the clipboard as 复制指令 does.
+                    Clipboard.SetDataObject("{" + string.Join(",", fields.Select(f => $"\"{f.Key}\":\"{f.Value}\"")) + "}");
+                }
             }
+        }
+
+        /// <summary>
+        /// The command's fields by the current framing; a command shorter than its header is
+        /// reported as 帧错误 and gives null.
+        /// </summary>
+        private List<KeyValuePair<string, string>> SplitCmdOrReport(string cmd)
+        {
+            var fields = CmdUtil.SplitCmd(cmd);
+            if (fields == null)
+            {
+                MessageBox.Show("帧错误");
+            }
+            return fields;
         }
 
         private void LB_Context_AnaCmd_Click(object sender, EventArgs e)
@@ -489,6 +522,11 @@ namespace DotNettyFrom
                 if (cmd.Trim().Equals(""))
                 {
                     return;
+                }
+                var fields = SplitCmdOrReport(cmd.Trim());
+                if (fields != null)
+                {
+                    MessageBox.Show(string.Join("\n", fields.Select(f => f.Key + ": " + f.Value)), "分析指令");
                 }
             }
         }
