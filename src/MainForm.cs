@@ -83,6 +83,12 @@ namespace DotNettyFrom
         /// <param name="e"></param>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Without the data file there is no connection to close, and GetInstance would try to
+            // open it.
+            if (!CheckUtil.CheckDbFileIsExits())
+            {
+                return;
+            }
             DbHelper.GetInstance().CloseAccessDb();
         }
 

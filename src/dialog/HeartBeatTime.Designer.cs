@@ -108,7 +108,7 @@ namespace DotNettyFrom.dialog
             buttonCancle.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             buttonCancle.Location = new System.Drawing.Point(72, 200);
             buttonCancle.Name = "buttonCancle";
-            buttonCancle.Size = new System.Drawing.Size(75, 23);
+            buttonCancle.Size = new System.Drawing.Size(75, 28);
             buttonCancle.TabIndex = 3;
             buttonCancle.Text = "取消";
             buttonCancle.UseVisualStyleBackColor = true;
@@ -117,7 +117,7 @@ namespace DotNettyFrom.dialog
             // 
             buttonOk.Location = new System.Drawing.Point(235, 200);
             buttonOk.Name = "buttonOk";
-            buttonOk.Size = new System.Drawing.Size(75, 23);
+            buttonOk.Size = new System.Drawing.Size(75, 28);
             buttonOk.TabIndex = 3;
             buttonOk.Text = "确定";
             buttonOk.UseVisualStyleBackColor = true;

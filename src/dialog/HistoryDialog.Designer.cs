@@ -61,7 +61,7 @@ namespace DotNettyFrom.dialog
             // 
             buttonChoose.Location = new System.Drawing.Point(12, 12);
             buttonChoose.Name = "buttonChoose";
-            buttonChoose.Size = new System.Drawing.Size(75, 23);
+            buttonChoose.Size = new System.Drawing.Size(75, 28);
             buttonChoose.TabIndex = 1;
             buttonChoose.Text = "选择";
             buttonChoose.UseVisualStyleBackColor = true;
@@ -71,7 +71,7 @@ namespace DotNettyFrom.dialog
             // 
             buttonDelete.Location = new System.Drawing.Point(93, 12);
             buttonDelete.Name = "buttonDelete";
-            buttonDelete.Size = new System.Drawing.Size(75, 23);
+            buttonDelete.Size = new System.Drawing.Size(75, 28);
             buttonDelete.TabIndex = 1;
             buttonDelete.Text = "删除";
             buttonDelete.UseVisualStyleBackColor = true;
@@ -81,7 +81,7 @@ namespace DotNettyFrom.dialog
             // 
             buttonClear.Location = new System.Drawing.Point(174, 12);
             buttonClear.Name = "buttonClear";
-            buttonClear.Size = new System.Drawing.Size(75, 23);
+            buttonClear.Size = new System.Drawing.Size(75, 28);
             buttonClear.TabIndex = 1;
             buttonClear.Text = "清空";
             buttonClear.UseVisualStyleBackColor = true;
@@ -92,7 +92,7 @@ namespace DotNettyFrom.dialog
             buttonClose.Location = new System.Drawing.Point(255, 12);
             buttonClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             buttonClose.Name = "buttonClose";
-            buttonClose.Size = new System.Drawing.Size(75, 23);
+            buttonClose.Size = new System.Drawing.Size(75, 28);
             buttonClose.TabIndex = 1;
             buttonClose.Text = "关闭";
             buttonClose.UseVisualStyleBackColor = true;

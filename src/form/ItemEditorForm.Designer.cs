@@ -192,7 +192,7 @@ namespace DotNettyFrom.form
             buttonCancle.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             buttonCancle.Location = new System.Drawing.Point(140, 352);
             buttonCancle.Name = "buttonCancle";
-            buttonCancle.Size = new System.Drawing.Size(75, 23);
+            buttonCancle.Size = new System.Drawing.Size(75, 28);
             buttonCancle.TabIndex = 17;
             buttonCancle.Text = "取消";
             buttonCancle.UseVisualStyleBackColor = true;
@@ -201,7 +201,7 @@ namespace DotNettyFrom.form
             // 
             buttonOk.Location = new System.Drawing.Point(365, 352);
             buttonOk.Name = "buttonOk";
-            buttonOk.Size = new System.Drawing.Size(75, 23);
+            buttonOk.Size = new System.Drawing.Size(75, 28);
             buttonOk.TabIndex = 16;
             buttonOk.Text = "确定";
             buttonOk.UseVisualStyleBackColor = true;

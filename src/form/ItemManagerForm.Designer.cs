@@ -67,7 +67,7 @@ namespace DotNettyFrom.form
             // 
             this.BtnAddCmd.Location = new System.Drawing.Point(12, 35);
             this.BtnAddCmd.Name = "BtnAddCmd";
-            this.BtnAddCmd.Size = new System.Drawing.Size(75, 23);
+            this.BtnAddCmd.Size = new System.Drawing.Size(75, 28);
             this.BtnAddCmd.TabIndex = 1;
             this.BtnAddCmd.Text = "添加指令";
             this.BtnAddCmd.UseVisualStyleBackColor = true;
@@ -77,7 +77,7 @@ namespace DotNettyFrom.form
             // 
             this.BtnDelSelectItem.Location = new System.Drawing.Point(93, 35);
             this.BtnDelSelectItem.Name = "BtnDelSelectItem";
-            this.BtnDelSelectItem.Size = new System.Drawing.Size(75, 23);
+            this.BtnDelSelectItem.Size = new System.Drawing.Size(75, 28);
             this.BtnDelSelectItem.TabIndex = 1;
             this.BtnDelSelectItem.Text = "删除选中";
             this.BtnDelSelectItem.UseVisualStyleBackColor = true;
@@ -87,7 +87,7 @@ namespace DotNettyFrom.form
             // 
             this.BtnRefresh.Location = new System.Drawing.Point(174, 35);
             this.BtnRefresh.Name = "BtnRefresh";
-            this.BtnRefresh.Size = new System.Drawing.Size(75, 23);
+            this.BtnRefresh.Size = new System.Drawing.Size(75, 28);
             this.BtnRefresh.TabIndex = 1;
             this.BtnRefresh.Text = "刷新数据";
             this.BtnRefresh.UseVisualStyleBackColor = true;
@@ -97,7 +97,7 @@ namespace DotNettyFrom.form
             // 
             this.BtnReset.Location = new System.Drawing.Point(255, 35);
             this.BtnReset.Name = "BtnReset";
-            this.BtnReset.Size = new System.Drawing.Size(107, 23);
+            this.BtnReset.Size = new System.Drawing.Size(107, 28);
             this.BtnReset.TabIndex = 1;
             this.BtnReset.Text = "重置用户数据";
             this.BtnReset.UseVisualStyleBackColor = true;
@@ -107,7 +107,7 @@ namespace DotNettyFrom.form
             // 
             this.BtnImportExcel.Location = new System.Drawing.Point(368, 35);
             this.BtnImportExcel.Name = "BtnImportExcel";
-            this.BtnImportExcel.Size = new System.Drawing.Size(107, 23);
+            this.BtnImportExcel.Size = new System.Drawing.Size(107, 28);
             this.BtnImportExcel.TabIndex = 1;
             this.BtnImportExcel.Text = "从Excel导入";
             this.BtnImportExcel.UseVisualStyleBackColor = true;
@@ -117,7 +117,7 @@ namespace DotNettyFrom.form
             // 
             this.BtnClearAll.Location = new System.Drawing.Point(481, 35);
             this.BtnClearAll.Name = "BtnClearAll";
-            this.BtnClearAll.Size = new System.Drawing.Size(75, 23);
+            this.BtnClearAll.Size = new System.Drawing.Size(75, 28);
             this.BtnClearAll.TabIndex = 1;
             this.BtnClearAll.Text = "清空数据";
             this.BtnClearAll.UseVisualStyleBackColor = true;
@@ -142,7 +142,7 @@ namespace DotNettyFrom.form
             this.BtnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
             this.BtnClose.Location = new System.Drawing.Point(562, 35);
             this.BtnClose.Name = "BtnClose";
-            this.BtnClose.Size = new System.Drawing.Size(75, 23);
+            this.BtnClose.Size = new System.Drawing.Size(75, 28);
             this.BtnClose.TabIndex = 1;
             this.BtnClose.Text = "关闭";
             this.BtnClose.UseVisualStyleBackColor = true;
@@ -168,7 +168,7 @@ namespace DotNettyFrom.form
             // 
             this.BtnFind.Location = new System.Drawing.Point(1071, 35);
             this.BtnFind.Name = "BtnFind";
-            this.BtnFind.Size = new System.Drawing.Size(75, 23);
+            this.BtnFind.Size = new System.Drawing.Size(75, 28);
             this.BtnFind.TabIndex = 1;
             this.BtnFind.Text = "查找数据";
             this.BtnFind.UseVisualStyleBackColor = true;
