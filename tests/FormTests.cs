@@ -68,8 +68,10 @@ namespace DotNettyFrom.Tests
             DbHelper.GetInstance().DeleteAllData();
             var manager = new ItemManagerForm();
             manager.Show();
+            Form editor = null;
             OnceShown(f => f is ItemEditorForm, f =>
             {
+                editor = f;
                 Field<TextBox>(f, "TbIndex").Text = "26";
                 Field<TextBox>(f, "TbIdInfo").Text = "温度";
                 Field<TextBox>(f, "TbMode").Text = "R";
@@ -79,10 +81,12 @@ namespace DotNettyFrom.Tests
             WvBean added = DbHelper.GetInstance().SelectOneCmdByIndex(26);
             Assert.Equal("001A", added.myId);
             Assert.StartsWith("添加成功", Field<RichTextBox>(manager, "RtbLogInfo").Text);
+            Assert.True(editor.IsDisposed);
 
             bool refused = false;
             OnceShown(f => f is ItemEditorForm, f =>
             {
+                editor = f;
                 Assert.Equal("温度", Field<TextBox>(f, "TbIdInfo").Text);
                 Field<TextBox>(f, "TbUserValue").Text = "0099";
                 Field<TextBox>(f, "TbIndex").Text = "2x";
@@ -93,6 +97,7 @@ namespace DotNettyFrom.Tests
             });
             Call(manager, "dataGridViewItem_CellMouseDoubleClick", null, new DataGridViewCellMouseEventArgs(0, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0)));
             Assert.True(refused);
+            Assert.True(editor.IsDisposed);
             WvBean edited = DbHelper.GetInstance().SelectOneCmdById(added.id);
             Assert.Equal(new[] { "27", "001B", "0099" }, new[] { "" + edited.index, edited.myId, edited.userValue });
             manager.Close();

@@ -41,6 +41,7 @@ namespace DotNettyFrom.form
                 ItemEditorForm ief = new ItemEditorForm(primaryID);
                 ief.ItemHandler += Ief_ItemHandler;
                 ief.ShowDialog();
+                ief.Dispose();
             }
         }
 
@@ -49,6 +50,7 @@ namespace DotNettyFrom.form
             ItemEditorForm ief = new ItemEditorForm(null);
             ief.ItemHandler += Ief_ItemHandler;
             ief.ShowDialog();
+            ief.Dispose();
         }
 
         private void Ief_ItemHandler(int action, String message)
@@ -120,6 +122,7 @@ namespace DotNettyFrom.form
                 List<WvBean> excelList = excelHelper.LoadExcelFile().GetExcelList();
                 InsertExcelList2DB(excelList);
             }
+            openFileDialog1.Dispose();
             // Keeps this form open if it was shown modally, since any value other than None would
             // close it.
             DialogResult = DialogResult.None;
