@@ -179,15 +179,16 @@ namespace DotNettyFrom
         }
 
         /// <summary>
-        /// 异步连接服务器之前的准备
+        /// 异步连接服务器之前的准备; false when the host or port is refused, and then no connection
+        /// may start.
         /// </summary>
-        private void BeforeConnection()
+        private bool BeforeConnection()
         {
             try
             {
                 // A host name or a literal IP both resolve here, and the first address is kept. On
-                // a SocketException the message is shown, and host, port and DeviceId keep their
-                // earlier values.
+                // a SocketException, or a port that does not parse as a number, the message is shown
+                // and false is returned.
                 var addresses = Dns.GetHostAddresses(TbHost.Text.Trim());
                 var localAddr = addresses[0];
                 host = localAddr.ToString();
@@ -198,10 +199,12 @@ namespace DotNettyFrom
                 UpdateUiComponent();
                 DbHelper.GetInstance().InsertHistory(SystemConfig.IpHisType, TbHost.Text.Trim());
                 DbHelper.GetInstance().InsertHistory(SystemConfig.AddrHisType, TbDeviceId.Text.Trim());
+                return true;
             }
-            catch (SocketException e)
+            catch (Exception e) when (e is SocketException || e is FormatException || e is OverflowException)
             {
                 MessageBox.Show(e.Message);
+                return false;
             }
         }
 
@@ -251,7 +254,10 @@ namespace DotNettyFrom
         private void BtnConnection_Click(object sender, EventArgs e)
         {
 
-            BeforeConnection();
+            if (!BeforeConnection())
+            {
+                return;
+            }
             // StartNetty runs off the UI thread so the form stays responsive. A new client
             // replaces _nettyClient on each click.
             Task.Factory.StartNew(() =>
@@ -266,12 +272,15 @@ namespace DotNettyFrom
 
         private void BtnLogin_Click(object sender, EventArgs e)
         {
-            BeforeConnection();
+            if (!BeforeConnection())
+            {
+                return;
+            }
             DbHelper.GetInstance().InsertHistory(SystemConfig.CcidHisType, TbCCID.Text.Trim());
+            //CCID
+            var cmd = CmdGenetor.Genetor.GetLoginCmd(TbCCID.Text.Trim());
             Task.Factory.StartNew(() =>
             {
-                //CCID
-                var cmd = CmdGenetor.Genetor.GetLoginCmd(TbCCID.Text.Trim());
                 _nettyClient = new NettyClient();
                 _nettyClient.StartNetty(host, port, cmd);
 
@@ -424,23 +433,29 @@ namespace DotNettyFrom
                     if (model.SendType == SystemConfig.SendType)
                     {
                         Font font = new Font("微软雅黑", e.Font.Size);
-                        e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), font, new SolidBrush(Color.Crimson), e.Bounds);
+                        e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), font, Brushes.Crimson, e.Bounds);
+                        font.Dispose();
                     }
                     else if (model.SendType == SystemConfig.RecType)
                     {
                         Font font = new Font("微软雅黑", e.Font.Size);
-                        e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), font, new SolidBrush(Color.Blue), e.Bounds);
+                        e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), font, Brushes.Blue, e.Bounds);
+                        font.Dispose();
                     }
                     else if (model.SendType == SystemConfig.ReplyType)
                     {
                         Font font = new Font("微软雅黑", e.Font.Size);
-                        e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), font, new SolidBrush(Color.BlueViolet), e.Bounds);
+                        e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), font, Brushes.BlueViolet, e.Bounds);
+                        font.Dispose();
                     }
                     else
                     {
                         // Other lines use the event's font and colour, which follow the selection
                         // highlight.
-                        e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), e.Font, new SolidBrush(e.ForeColor), e.Bounds);
+                        using (Brush brush = new SolidBrush(e.ForeColor))
+                        {
+                            e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), e.Font, brush, e.Bounds);
+                        }
                     }
                 }
             }

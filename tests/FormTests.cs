@@ -116,6 +116,7 @@ namespace DotNettyFrom.Tests
             var grid = Field<DataGridView>(manager, "dataGridViewItem");
             var findType = Field<ComboBox>(manager, "CbFindType");
             var input = Field<TextBox>(manager, "TBInputFind");
+            Call(manager, "dataGridViewItem_CellMouseClick", null, new DataGridViewCellMouseEventArgs(0, 1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
             string[] inputs = { "26", "001A", "温", "水温" };
             for (int type = 0; type < inputs.Length; type++)
             {
@@ -125,6 +126,8 @@ namespace DotNettyFrom.Tests
                 Assert.Equal(1, grid.RowCount);
                 Assert.Equal("001A", grid[2, 0].Value);
             }
+            Click(manager, "BtnDelSelectItem");
+            Assert.Equal("请重新选中", Field<RichTextBox>(manager, "RtbLogInfo").Text);
             input.Text = "";
             Click(manager, "BtnFind");
             Assert.Equal(2, grid.RowCount);

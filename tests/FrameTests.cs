@@ -33,6 +33,7 @@ namespace DotNettyFrom.Tests
         {
             Assert.Equal("7e7e7e01", CmdUtil.FilterCmd(new common.UIInfoModel("收到", "7e7e7e01").ToString()));
             Assert.Equal("", CmdUtil.FilterCmd(new common.UIInfoModel("连接断开").ToString()));
+            Assert.Equal(0x9A, new common.UIInfoModel("收到", "7e7e7e000000000001" + "9A").cmdId);
         }
 
         [Fact]

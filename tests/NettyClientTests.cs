@@ -111,6 +111,18 @@ namespace DotNettyFrom.Tests
             WaitLog(line => line.action == 1);
             Call(main, "BtnDisConn_Click");
             WaitLog(line => line.action == 2);
+
+            foreach (var bad in new[] { new[] { "no.such.host.invalid", "" + _port }, new[] { "127.0.0.1", "" } })
+            {
+                Field<TextBox>(main, "TbHost").Text = bad[0];
+                Field<TextBox>(main, "TbPort").Text = bad[1];
+                bool shown = false;
+                OnceShown(m => m.GetType().Name == "MessageBoxForm", m => { shown = true; m.Close(); });
+                Call(main, "BtnLogin_Click");
+                Assert.True(shown);
+            }
+            Thread.Sleep(500);
+            Assert.False(_server.Pending());
         }
 
         [Fact]
@@ -131,6 +143,10 @@ namespace DotNettyFrom.Tests
             Assert.Equal(reply, ReadFrame(stream));
             Thread.Sleep(200);
             Assert.False(stream.DataAvailable);
+
+            StoreCommand(SystemConfig.Dtu, 26, "R", "102");
+            Write(stream, read);
+            Assert.Equal(reply, ReadFrame(stream));
         }
 
         [Fact]
@@ -150,9 +166,14 @@ namespace DotNettyFrom.Tests
         {
             StoreCommand(SystemConfig.Water2, 0x31, "R", "1234");
             var stream = Connect(SystemConfig.Water2, "000000000002");
-            Write(stream, "7e7e7e" + CmdUtil.CalcCrc16Code("000000000002" + "31" + "02" + "0005"));
+            string read = "7e7e7e" + CmdUtil.CalcCrc16Code("000000000002" + "31" + "02" + "0005");
+            Write(stream, read);
             string reply = "7e7e7e000000000002" + "31" + "04" + "0005" + "1234";
 
+            Assert.Equal(reply.ToUpper() + CmdUtil.CalcCrc16CodeSkip(reply, 3), ReadFrame(stream));
+            StoreCommand(SystemConfig.Water2, 0x31, "R", "234");
+            Write(stream, read);
+            reply = "7e7e7e000000000002" + "31" + "04" + "0005" + "0234";
             Assert.Equal(reply.ToUpper() + CmdUtil.CalcCrc16CodeSkip(reply, 3), ReadFrame(stream));
         }
 

@@ -84,9 +84,8 @@ namespace DotNettyFrom.common
 		{
 			try
 			{
-				// The hex characters are parsed as decimal, so for example "04" gives 4, while
-				// "0A" fails and gives int.MinValue.
-				return int.Parse(cmd.Substring(SystemConfig.FunctionCodeStartPos * 2, SystemConfig.FunctionCodeLength * 2));
+				// The hex characters are parsed as hex, so for example "0A" gives 10 and "90" gives 144.
+				return Convert.ToInt32(cmd.Substring(SystemConfig.FunctionCodeStartPos * 2, SystemConfig.FunctionCodeLength * 2), 16);
 			}
 			catch (Exception)
 			{

@@ -22,8 +22,8 @@ namespace DotNettyFrom.db
         private OleDbConnection _DbConn;
 
         /// <summary>
-        /// Caches user_value by MY_ID. A name is added only the first time it is seen, so later
-        /// edits to user_value never replace it here.
+        /// Caches user_value by MY_ID. Every reload writes the value read, so later edits to
+        /// user_value replace it here.
         /// </summary>
         private Dictionary<string, string> _idInfo { get; }
 
@@ -272,10 +272,7 @@ namespace DotNettyFrom.db
                       
                         String dataName = cdr.GetString(2);
                         String money = CheckUtil.StringIsEmpty( cdr.GetString(8));
-                        if (!_idInfo.ContainsKey(dataName))
-                        {
-                            _idInfo.Add(dataName, money);
-                        }                       
+                        _idInfo[dataName] = money;
 
                     }
                 }
@@ -286,8 +283,8 @@ namespace DotNettyFrom.db
 
 
         /// <summary>
-        /// Runs the query twice: once to fill the table that is returned, and once more to add
-        /// unseen MY_IDs to the cache. The first row read for a MY_ID wins.
+        /// Runs the query twice: once to fill the table that is returned, and once more to write
+        /// each row's user_value into the cache by MY_ID.
         /// </summary>
         public DataTable SelectCmds(string sql = null)
         {
@@ -310,10 +307,7 @@ namespace DotNettyFrom.db
                          
                         String dataName = cdr.GetString(2);
                         String money = CheckUtil.StringIsEmpty(cdr.GetString(8));
-                        if (!_idInfo.ContainsKey(dataName))
-                        {
-                            _idInfo.Add(dataName, money);
-                        }
+                        _idInfo[dataName] = money;
                     }
                 }
             }

@@ -96,6 +96,7 @@ namespace DotNettyFrom.form
 
         private void BtnRefresh_Click(object sender, EventArgs e)
         {
+            _SelectIndex = -1;
             DataTable dataSource = dataGridViewItem.DataSource as DataTable;
             dataSource.Clear();
             dataSource = DbHelper.GetInstance().SelectCmds(null);
@@ -202,6 +203,7 @@ namespace DotNettyFrom.form
                     return;
             }
 
+            _SelectIndex = -1;
             DataTable dataSource = dataGridViewItem.DataSource as DataTable;
             dataSource.Clear();
             dataSource = DbHelper.GetInstance().SelectCmds(sql);

@@ -175,9 +175,9 @@ namespace DotNettyFrom.generatecmd
             String totalHex = msgFlow + codeIdHex + wb.userValue.Trim();
             if (totalHex.Length % 2 != 0)
             {
-                // Here padding goes on the left, unlike the write reply, and the result is
-                // prefixed with its own byte length.
-                totalHex = "0"+totalHex;
+                // Here padding goes on the left of the value, unlike the write reply, and the
+                // result is prefixed with its own byte length.
+                totalHex = msgFlow + codeIdHex + "0" + wb.userValue.Trim();
             }
             String dataLen = CmdUtil.FrontWithZero(Utils.tenToHex(totalHex.Length/2), SystemConfig.LengthFieldLength * 2);
             return dataLen+ totalHex;

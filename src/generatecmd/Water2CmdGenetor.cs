@@ -107,11 +107,11 @@ namespace  DotNettyFrom.generatecmd
 		private string ReadMessage(WvBean wb, string msgFlow)
 		{
 			var userValue = msgFlow + wb.userValue.Trim();
-			// The value is padded to whole bytes before being counted, e.g. "ABC" becomes "0ABC",
-			// 2 bytes.
+			// The value is padded to whole bytes after the message flow before being counted, e.g.
+			// "ABC" becomes "0ABC", 2 bytes.
 			if ((userValue.Length % 2) != 0)
 			{
-				userValue = "0" + userValue;
+				userValue = msgFlow + "0" + wb.userValue.Trim();
 			}
 			return CmdUtil.FrontWithZero(Utils.tenToHex(userValue.Length / 2), SystemConfig.LengthFieldLength * 2) + userValue;
 		}
