@@ -1,5 +1,6 @@
 using System;
 using DotNettyFrom.config;
+using DotNettyFrom.util;
 
 namespace DotNettyFrom.common
 {
@@ -85,7 +86,7 @@ namespace DotNettyFrom.common
 			try
 			{
 				// The hex characters are parsed as hex, so for example "0A" gives 10 and "90" gives 144.
-				return Convert.ToInt32(cmd.Substring(SystemConfig.FunctionCodeStartPos * 2, SystemConfig.FunctionCodeLength * 2), 16);
+				return Utils.hexToTen(cmd.Substring(SystemConfig.FunctionCodeStartPos * 2, SystemConfig.FunctionCodeLength * 2));
 			}
 			catch (Exception)
 			{
