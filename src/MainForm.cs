@@ -463,8 +463,8 @@ namespace DotNettyFrom
 
         private void LBLogShow_DoubleClick(object sender, EventArgs e)
         {
-            int idex = LBLogShow.SelectedIndex;
-            if (idex >= 0 && idex < LBLogShow.Items.Count)
+            int index = LBLogShow.SelectedIndex;
+            if (index >= 0 && index < LBLogShow.Items.Count)
             {
                 var obj = LBLogShow.SelectedItem;
             }
@@ -472,8 +472,8 @@ namespace DotNettyFrom
 
         private void LB_Context_CpCmd_Click(object sender, EventArgs e)
         {
-            int idex = LBLogShow.SelectedIndex;
-            if (idex >= 0 && idex < LBLogShow.Items.Count)
+            int index = LBLogShow.SelectedIndex;
+            if (index >= 0 && index < LBLogShow.Items.Count)
             {
                 var line = (LBLogShow.SelectedItem as UIInfoModel).ToString();
                 var cmd = CmdUtil.FilterCmd(line);
@@ -488,8 +488,8 @@ namespace DotNettyFrom
 
         private void LB_Context_CpLine_Click(object sender, EventArgs e)
         {
-            int idex = LBLogShow.SelectedIndex;
-            if (idex >= 0 && idex < LBLogShow.Items.Count)
+            int index = LBLogShow.SelectedIndex;
+            if (index >= 0 && index < LBLogShow.Items.Count)
             {
                 var line = (LBLogShow.SelectedItem as UIInfoModel)?.ToString();
                 if (!line.Trim().Equals(""))
@@ -501,8 +501,8 @@ namespace DotNettyFrom
 
         private void LB_Context_GJson_Click(object sender, EventArgs e)
         {
-            int idex = LBLogShow.SelectedIndex;
-            if (idex >= 0 && idex < LBLogShow.Items.Count)
+            int index = LBLogShow.SelectedIndex;
+            if (index >= 0 && index < LBLogShow.Items.Count)
             {
                 var line = (LBLogShow.SelectedItem as UIInfoModel)?.ToString();
                 var cmd = CmdUtil.FilterCmd(line);
@@ -535,8 +535,8 @@ namespace DotNettyFrom
 
         private void LB_Context_AnaCmd_Click(object sender, EventArgs e)
         {
-            int idex = LBLogShow.SelectedIndex;
-            if (idex >= 0 && idex < LBLogShow.Items.Count)
+            int index = LBLogShow.SelectedIndex;
+            if (index >= 0 && index < LBLogShow.Items.Count)
             {
                 var line = (LBLogShow.SelectedItem as UIInfoModel)?.ToString();
                 var cmd = CmdUtil.FilterCmd(line);

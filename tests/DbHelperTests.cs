@@ -17,12 +17,12 @@ namespace DotNettyFrom.Tests
             var db = DbHelper.GetInstance();
             ConfigChange.ChangeDevice(1);
             db.DeleteAllData();
-            var bean = new WvBean { index = 26, myId = "001A", idInfo = "温度", len = "2", mode = "R", desp = "水温", defalutValue = "0010", userValue = "0010", remark = "", protocolNo = 3 };
+            var bean = new WvBean { index = 26, myId = "001A", idInfo = "温度", len = "2", mode = "R", desp = "水温", defaultValue = "0010", userValue = "0010", remark = "", protocolNo = 3 };
             Assert.Equal(1, db.InsertCmd(bean));
 
             var found = db.SelectOneCmdByIndex(26);
             Assert.Equal(new object[] { 26, "001A", "温度", "2", "R", "水温", "0010", "0010", "", 3 },
-                new object[] { found.index, found.myId, found.idInfo, found.len, found.mode, found.desp, found.defalutValue, found.userValue, found.remark, found.protocolNo });
+                new object[] { found.index, found.myId, found.idInfo, found.len, found.mode, found.desp, found.defaultValue, found.userValue, found.remark, found.protocolNo });
             found.userValue = "0099";
             Assert.Equal(1, db.UpdateCmd(found));
             Assert.Equal("0099", db.SelectOneCmdById(found.id).userValue);

@@ -93,7 +93,7 @@ namespace DotNettyFrom.Tests
         {
             ConfigChange.ChangeDevice(device);
             DbHelper.GetInstance().DeleteAllData();
-            DbHelper.GetInstance().InsertCmd(new WvBean { index = index, myId = CmdUtil.FrontWithZero(CmdUtil.Dec2Hex(index), 4), mode = mode, defalutValue = value, userValue = value });
+            DbHelper.GetInstance().InsertCmd(new WvBean { index = index, myId = CmdUtil.FrontWithZero(CmdUtil.Dec2Hex(index), 4), mode = mode, defaultValue = value, userValue = value });
         }
 
         [Fact]

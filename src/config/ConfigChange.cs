@@ -33,7 +33,7 @@ namespace DotNettyFrom.config
 
 
             SystemConfig.DefaultNo = Water2Config.DefaultWater2No;
-            SystemConfig.DefaultPort = Water2Config.DefaulWater2tPort;
+            SystemConfig.DefaultPort = Water2Config.DefaultWater2Port;
         }
 
 
@@ -58,7 +58,7 @@ namespace DotNettyFrom.config
 
 
             SystemConfig.DefaultNo = DtuConfig.DefaultDtuNo;
-            SystemConfig.DefaultPort = DtuConfig.DefaulDtutPort;
+            SystemConfig.DefaultPort = DtuConfig.DefaultDtuPort;
         }
     }
 }

@@ -7,7 +7,7 @@ namespace DotNettyFrom.config
         /// takes effect on the next device switch.
         /// </summary>
         public static string DefaultDtuNo = "000000000001";
-        public static int DefaulDtutPort = 15440;
+        public static int DefaultDtuPort = 15440;
 
         //功能码起始字节
         public static int FunctionCodeStartPos = 9;

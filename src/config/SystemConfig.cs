@@ -18,7 +18,7 @@ namespace DotNettyFrom.config
         public const int SendHisType = 3;
         public const int CcidHisType = 4;
         public static string DefaultNo = DtuConfig.DefaultDtuNo;
-        public static int DefaultPort = DtuConfig.DefaulDtutPort;
+        public static int DefaultPort = DtuConfig.DefaultDtuPort;
         //是否打印日志
         public static bool IsLogHeartBeatInfo = false;
         //心跳下行指令

@@ -13,7 +13,7 @@ namespace DotNettyFrom.config
         {
         }
         public static String DefaultWater2No = "000000000002";
-        public static int DefaulWater2tPort = 15443;
+        public static int DefaultWater2Port = 15443;
 
         //功能码起始字节
         public static int FunctionCodeStartPos = 9;

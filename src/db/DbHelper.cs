@@ -25,7 +25,7 @@ namespace DotNettyFrom.db
         /// Caches user_value by MY_ID. Every reload writes the value read, so later edits to
         /// user_value replace it here.
         /// </summary>
-        private Dictionary<string, string> _idInfo { get; }
+        private Dictionary<string, string> _userValueCache { get; }
 
         /// <summary>
         /// With an empty path, the database file is taken from the folder the application was
@@ -34,7 +34,7 @@ namespace DotNettyFrom.db
         /// </summary>
         private DbHelper(string dbPath)
         {
-            _idInfo = new Dictionary<string, string>();
+            _userValueCache = new Dictionary<string, string>();
 
             if (dbPath.Equals(""))
             {
@@ -123,7 +123,7 @@ namespace DotNettyFrom.db
             using (OleDbCommand cmd = new OleDbCommand("INSERT INTO " + tableName + "(my_index,MY_ID,idInfo,len,mode,desp,default_value,user_value,remark,protocol_no) "
                 + "VALUES(" + wb.index + ",?,?,?,?,?,?,?,?," + wb.protocolNo + ")", _DbConn))
             {
-                AddTextParameters(cmd, wb.myId, wb.idInfo, wb.len, wb.mode, wb.desp, wb.defalutValue, wb.userValue, wb.remark);
+                AddTextParameters(cmd, wb.myId, wb.idInfo, wb.len, wb.mode, wb.desp, wb.defaultValue, wb.userValue, wb.remark);
                 return cmd.ExecuteNonQuery();
             }
         }
@@ -247,7 +247,7 @@ namespace DotNettyFrom.db
             String tableName = DBConfig.GetTableName();
             using (OleDbCommand cmd = new OleDbCommand("update " + tableName + " set my_index=" + wb.index + ",MY_ID=?,idInfo=?,len=?,mode=?,desp=?,default_value=?,user_value=?,remark=? where ID=" + wb.id, _DbConn))
             {
-                AddTextParameters(cmd, wb.myId, wb.idInfo, wb.len, wb.mode, wb.desp, wb.defalutValue, wb.userValue, wb.remark);
+                AddTextParameters(cmd, wb.myId, wb.idInfo, wb.len, wb.mode, wb.desp, wb.defaultValue, wb.userValue, wb.remark);
                 return cmd.ExecuteNonQuery();
             }
         }
@@ -256,7 +256,7 @@ namespace DotNettyFrom.db
         /// Column 2 is read as MY_ID and column 8 as user_value. A null cell in either makes
         /// GetString throw.
         /// </summary>
-        public void ReloadMoneryCache(string sql = null)
+        public void ReloadUserValueCache(string sql = null)
         {
             if (sql == null)
             {
@@ -270,9 +270,9 @@ namespace DotNettyFrom.db
                     while (cdr != null && cdr.Read())
                     {
                       
-                        String dataName = cdr.GetString(2);
-                        String money = CheckUtil.StringIsEmpty( cdr.GetString(8));
-                        _idInfo[dataName] = money;
+                        String myId = cdr.GetString(2);
+                        String userValue = CheckUtil.StringIsEmpty( cdr.GetString(8));
+                        _userValueCache[myId] = userValue;
 
                     }
                 }
@@ -305,9 +305,9 @@ namespace DotNettyFrom.db
                     {
                        
                          
-                        String dataName = cdr.GetString(2);
-                        String money = CheckUtil.StringIsEmpty(cdr.GetString(8));
-                        _idInfo[dataName] = money;
+                        String myId = cdr.GetString(2);
+                        String userValue = CheckUtil.StringIsEmpty(cdr.GetString(8));
+                        _userValueCache[myId] = userValue;
                     }
                 }
             }
@@ -380,7 +380,7 @@ namespace DotNettyFrom.db
                         wb.len = len;
                         wb.mode = mode;
                         wb.desp = desp;
-                        wb.defalutValue = default_value;
+                        wb.defaultValue = default_value;
                         wb.userValue = user_value;
                         wb.remark = remark;
                         wb.protocolNo = protocol_no;

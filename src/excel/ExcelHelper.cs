@@ -84,7 +84,7 @@ namespace DotNettyFrom.excel
                                 bean.desp = desp;
                                 // Both the default and the user value start from the sheet value;
                                 // only userValue changes on later writes.
-                                bean.defalutValue = value;
+                                bean.defaultValue = value;
                                 bean.userValue = value;
                                 bean.remark = remark;
 

@@ -36,7 +36,7 @@ namespace DotNettyFrom.form
             TbLen.Text = _bean.len;
             TbMode.Text = _bean.mode;
             TbDesp.Text = _bean.desp;
-            TbDefaultValue.Text = _bean.defalutValue;
+            TbDefaultValue.Text = _bean.defaultValue;
             TbUserValue.Text = _bean.userValue;
             TbRemark.Text = _bean.remark;
         }
@@ -56,7 +56,7 @@ namespace DotNettyFrom.form
             _bean.len = TbLen.Text.Trim();
             _bean.mode = TbMode.Text.Trim();
             _bean.desp = TbDesp.Text.Trim();
-            _bean.defalutValue = TbDefaultValue.Text.Trim();
+            _bean.defaultValue = TbDefaultValue.Text.Trim();
             _bean.userValue = TbUserValue.Text.Trim();
             _bean.remark = TbRemark.Text.Trim();
             String action = _primaryID == null ? "添加" : "修改";

@@ -87,13 +87,13 @@ namespace DotNettyFrom.generatecmd
                 }
                 Console.WriteLine(wBean.userValue);
 
-                String replayMessage = ReadMessage(wBean, messageFlow, codeId);
+                String replyMessage = ReadMessage(wBean, messageFlow, codeId);
 
                 // A reply sets the high bit of the received function code, so 0x10 answers as 0x90
                 // and 0x20 as 0xA0.
                 int cmdIdReply = cmdId + 128;
                 frontReply += CmdUtil.FrontWithZero(Utils.tenToHex(cmdIdReply), SystemConfig.FunctionCodeLength*2);
-                frontReply += replayMessage;
+                frontReply += replyMessage;
                 // The CRC is computed with the first three characters skipped.
                 frontReply += CmdUtil.CalcCrcCodeSkip(frontReply, 3);
                 DataModel.ReceCollection.Add(new UIInfoModel("读取成功,回复", frontReply).setAction(-1).setSendType(SystemConfig.ReplyType));

@@ -47,9 +47,9 @@ namespace  DotNettyFrom.generatecmd
 			  return null;
 			}
 			
-			WvBean byFuncWord = DbHelper.GetInstance().SelectOneCmdByIndex(funcWord);
+			WvBean wBean = DbHelper.GetInstance().SelectOneCmdByIndex(funcWord);
 
-			if (byFuncWord == null)
+			if (wBean == null)
 			{ 
 				DataModel.ReceCollection.Add(new UIInfoModel("本地数据库没有这样的功能码=("+funcWord+") ;16进制=("+Utils.tenToHex(funcWord)+")", receiveCmd)
 					.setAction(-1).setSendType(SystemConfig.ReplyType));
@@ -74,17 +74,17 @@ namespace  DotNettyFrom.generatecmd
 			 Console.WriteLine(headStr);
 			 Console.WriteLine("长度:"+msgLen);
 			 Console.WriteLine("消息流水:"+msgFlow);
-			 string msgFull="";
-			 string msgMsg="";
-           if (byFuncWord.mode.Trim().ToUpper().Equals("W"))
+			 string replyBody="";
+			 string logMsg="";
+           if (wBean.mode.Trim().ToUpper().Equals("W"))
            {
-                msgFull = WriteMessage(receiveCmd, byFuncWord, funcWord, msgLen, msgFlow, measureAndMsgFlowLen, pos);
-				msgMsg="设置回复";
+                replyBody = WriteMessage(receiveCmd, wBean, funcWord, msgLen, msgFlow, measureAndMsgFlowLen, pos);
+				logMsg="设置回复";
            }
-           else if (byFuncWord.mode.Trim().ToUpper().Equals("R"))
+           else if (wBean.mode.Trim().ToUpper().Equals("R"))
            {
-                msgFull = ReadMessage(byFuncWord, msgFlow);
-				msgMsg="读取回复";
+                replyBody = ReadMessage(wBean, msgFlow);
+				logMsg="读取回复";
            }
            else
            {
@@ -92,13 +92,13 @@ namespace  DotNettyFrom.generatecmd
               return null;
            }
 			
-			headStr += msgFull;
+			headStr += replyBody;
 		
 			// The checksum skips the first 3 characters before computing, unlike the login and
 			// heartbeat frames, which checksum the whole string.
 			headStr += CmdUtil.CalcCrc16CodeSkip(headStr, 3);
 			Console.WriteLine("回复:"+headStr);
-			DataModel.ReceCollection.Add(new UIInfoModel(msgMsg, headStr)
+			DataModel.ReceCollection.Add(new UIInfoModel(logMsg, headStr)
 				.setSendType(SystemConfig.SendType));
 			return headStr;
 		}
@@ -130,31 +130,31 @@ namespace  DotNettyFrom.generatecmd
 				// The length field counts the measure point and message flow bytes too, so they
 				// are subtracted to get the payload byte count; a declared length shorter than
 				// that makes Substring throw, which the catch turns into a failure reply.
-				int msgLen2 = msgLen - msgFlowLength;
-				string msgVal = receiveCmd.Substring(pos, msgLen2 * 2);
+				int valueLen = msgLen - msgFlowLength;
+				string msgVal = receiveCmd.Substring(pos, valueLen * 2);
 
 				 Console.WriteLine("下发的内容是:"+msgVal);
-				int funWord2 = funWord;
+				int targetIndex = funWord;
 				// A non-blank remark redirects the write to the row whose index it holds; a remark
 				// that is not an integer makes int.Parse throw and the reply reports failure.
 				if (!wb.remark.Trim().Equals(""))
 				{
-					funWord2 = int.Parse(wb.remark.Trim());
+					targetIndex = int.Parse(wb.remark.Trim());
 				}
-				Console.WriteLine("更新Id="+funWord2+";内容长度="+msgLen2);
+				Console.WriteLine("更新Id="+targetIndex+";内容长度="+valueLen);
 				Console.WriteLine("内容="+msgVal);
-				WvBean selectOneCmdByIndex = DbHelper.GetInstance().SelectOneCmdByIndex(funWord2);
-				if (selectOneCmdByIndex != null)
+				WvBean targetBean = DbHelper.GetInstance().SelectOneCmdByIndex(targetIndex);
+				if (targetBean != null)
 				{
-					selectOneCmdByIndex.userValue = msgVal;
-					if (DbHelper.GetInstance().UpdateCmd(selectOneCmdByIndex) > 0)
+					targetBean.userValue = msgVal;
+					if (DbHelper.GetInstance().UpdateCmd(targetBean) > 0)
 					{
-						DataModel.ReceCollection.Add(new UIInfoModel("设置成功.更新=("+funWord2+") ;16进制=("+Utils.tenToHex(funWord2)+"); 内容="+msgVal)
+						DataModel.ReceCollection.Add(new UIInfoModel("设置成功.更新=("+targetIndex+") ;16进制=("+Utils.tenToHex(targetIndex)+"); 内容="+msgVal)
 							.setAction(-1).setSendType(SystemConfig.ReplyType));
 						return "03" + msgFlow + "00";
 					}
 				}
-				DataModel.ReceCollection.Add(new UIInfoModel("设置失败.本地数据库没有这样的功能码=("+funWord2+") ;16进制=("+Utils.tenToHex(funWord2)+")")
+				DataModel.ReceCollection.Add(new UIInfoModel("设置失败.本地数据库没有这样的功能码=("+targetIndex+") ;16进制=("+Utils.tenToHex(targetIndex)+")")
 					.setAction(-1).setSendType(SystemConfig.ReplyType));
 			}
 			catch (Exception ex)

@@ -14,14 +14,14 @@ namespace DotNettyFrom.model
         public String len;
         public String mode;
         public String desp;
-        public String defalutValue;
+        public String defaultValue;
         public String userValue;
         public String remark;
         public int protocolNo;
 
         public override string ToString()
         {
-            return $"[index={index},MY_ID={myId},idInfo={idInfo},len={len},mode={mode},value={defalutValue}]";
+            return $"[index={index},MY_ID={myId},idInfo={idInfo},len={len},mode={mode},value={defaultValue}]";
         }
     }
 }
