@@ -227,9 +227,8 @@ namespace DotNettyFrom
             CmdGenetor.Genetor = new Water2CmdGenetor();
 
             // ChangeDevice must run before DefaultNo and DefaultPort are read, so the text boxes
-            // show the new device's defaults. Here 2 selects Water2, and 1 selects DTU in
-            // ChangeDtu.
-            ConfigChange.ChangeDevice(2);
+            // show the new device's defaults.
+            ConfigChange.ChangeDevice(SystemConfig.Water2);
             TbDeviceId.Text = SystemConfig.DefaultNo;
             TbPort.Text = $"{SystemConfig.DefaultPort}";
         }
@@ -243,7 +242,7 @@ namespace DotNettyFrom
             CmdGenetor.Genetor = null;
             CmdGenetor.Genetor = new DtuCmdGenetor();
 
-            ConfigChange.ChangeDevice(1);
+            ConfigChange.ChangeDevice(SystemConfig.Dtu);
             TbDeviceId.Text = SystemConfig.DefaultNo;
             TbPort.Text = $"{SystemConfig.DefaultPort}";
         }
@@ -358,9 +357,7 @@ namespace DotNettyFrom
 
         private void RT_HI_Host_Click(object sender, EventArgs e)
         {
-            // The dialog type codes are 1 for host, 2 for device id, 3 for send data and 4 for
-            // CCID.
-            HistoryDialog dialog = new HistoryDialog(1);
+            HistoryDialog dialog = new HistoryDialog(SystemConfig.IpHisType);
             dialog.HistoryHandler += new OnHistoryResult(Hd_HistoryHandler);
             dialog.ShowDialog();
         }
@@ -373,21 +370,21 @@ namespace DotNettyFrom
 
         private void RT_HI_DeviceId_Click(object sender, EventArgs e)
         {
-            HistoryDialog dialog = new HistoryDialog(2);
+            HistoryDialog dialog = new HistoryDialog(SystemConfig.AddrHisType);
             dialog.HistoryHandler += new OnHistoryResult(Hd_HistoryHandler);
             dialog.ShowDialog();
         }
 
         private void RT_HI_CCID_Click(object sender, EventArgs e)
         {
-            HistoryDialog dialog = new HistoryDialog(4);
+            HistoryDialog dialog = new HistoryDialog(SystemConfig.CcidHisType);
             dialog.HistoryHandler += new OnHistoryResult(Hd_HistoryHandler);
             dialog.ShowDialog();
         }
 
         private void RT_HI_SendData_Click(object sender, EventArgs e)
         {
-            HistoryDialog dialog = new HistoryDialog(3);
+            HistoryDialog dialog = new HistoryDialog(SystemConfig.SendHisType);
             dialog.HistoryHandler += new OnHistoryResult(Hd_HistoryHandler);
             dialog.ShowDialog();
         }

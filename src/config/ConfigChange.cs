@@ -9,8 +9,8 @@ namespace DotNettyFrom.config
         public static void ChangeDevice(int type) {
             switch (type)
             {
-                case 1: changeDTU(); break;
-                case 2: changeWater2(); break;
+                case SystemConfig.Dtu: changeDTU(); break;
+                case SystemConfig.Water2: changeWater2(); break;
             }
         }
         /// <summary>
@@ -19,7 +19,7 @@ namespace DotNettyFrom.config
         /// </summary>
         private static void changeWater2()
         {
-            SystemConfig.CurrentType = 2;
+            SystemConfig.CurrentType = SystemConfig.Water2;
             SystemConfig.FunctionCodeStartPos = Water2Config.FunctionCodeStartPos;
             SystemConfig.FunctionCodeLength = Water2Config.FunctionCodeLength;
             SystemConfig.HeartbeatDownCmdCode = Water2Config.HeartbeatDownCmdCode;
@@ -43,7 +43,7 @@ namespace DotNettyFrom.config
         private static void changeDTU()
         {
 
-            SystemConfig.CurrentType = 1;
+            SystemConfig.CurrentType = SystemConfig.Dtu;
             SystemConfig.FunctionCodeStartPos =DtuConfig.FunctionCodeStartPos ;
             SystemConfig.FunctionCodeLength = DtuConfig.FunctionCodeLength;
             SystemConfig.HeartbeatDownCmdCode = DtuConfig.HeartbeatDownCmdCode;

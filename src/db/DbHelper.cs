@@ -136,13 +136,13 @@ namespace DotNettyFrom.db
             String type = "";
             switch (_type)
             {
-                case 1:
+                case SystemConfig.IpHisType:
                     type = DBConfig.IpHis; break;
-                case 2:
+                case SystemConfig.AddrHisType:
                     type = DBConfig.AddrHis; break;
-                case 4:
+                case SystemConfig.CcidHisType:
                     type = DBConfig.CcidHis; break;
-                case 3:
+                case SystemConfig.SendHisType:
                     type = DBConfig.SendHis; break;
                 default:
 
@@ -193,13 +193,13 @@ namespace DotNettyFrom.db
             String type;
             switch (_type)
             {
-                case 1:
+                case SystemConfig.IpHisType:
                     type = DBConfig.IpHis; break;
-                case 2:
+                case SystemConfig.AddrHisType:
                     type = DBConfig.AddrHis; break;
-                case 4:
+                case SystemConfig.CcidHisType:
                     type = DBConfig.CcidHis; break;
-                case 3:
+                case SystemConfig.SendHisType:
                     type = DBConfig.SendHis; break;
                 default:
                     return -1;
@@ -219,13 +219,13 @@ namespace DotNettyFrom.db
             String type;
             switch (_type)
             {
-                case 1:
+                case SystemConfig.IpHisType:
                     type = DBConfig.IpHis; break;
-                case 2:
+                case SystemConfig.AddrHisType:
                     type = DBConfig.AddrHis; break;
-                case 4:
+                case SystemConfig.CcidHisType:
                     type = DBConfig.CcidHis; break;
-                case 3:
+                case SystemConfig.SendHisType:
                     type = DBConfig.SendHis; break;
                 default:
                     return -1;

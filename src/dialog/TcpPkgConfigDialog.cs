@@ -36,19 +36,19 @@ namespace DotNettyFrom.dialog
         {
             // One-byte length field at offset 10, adjusted by 2: a length byte of 5 means 7 bytes
             // follow the field.
-            LengthFieldOffset.Value = 10;
-            LengthFieldLength.Value = 1;
-            LengthAdjustment.Value = 2;
-            InitialBytesToStrip.Value = 0;
+            LengthFieldOffset.Value = Water2Config.LengthFieldOffset;
+            LengthFieldLength.Value = Water2Config.LengthFieldLength;
+            LengthAdjustment.Value = Water2Config.LengthAdjustment;
+            InitialBytesToStrip.Value = Water2Config.InitialBytesToStrip;
         }
 
         private void buttonDtu_Click(object sender, EventArgs e)
         {
             // Two-byte length field at offset 10, adjusted by 1.
-            LengthFieldOffset.Value = 10;
-            LengthFieldLength.Value = 2;
-            LengthAdjustment.Value = 1;
-            InitialBytesToStrip.Value = 0;
+            LengthFieldOffset.Value = DtuConfig.LengthFieldOffset;
+            LengthFieldLength.Value = DtuConfig.LengthFieldLength;
+            LengthAdjustment.Value = DtuConfig.LengthAdjustment;
+            InitialBytesToStrip.Value = DtuConfig.InitialBytesToStrip;
         }
     }
 }
