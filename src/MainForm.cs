@@ -430,19 +430,19 @@ namespace DotNettyFrom
                     if (model.SendType == SystemConfig.SendType)
                     {
                         Font font = new Font("微软雅黑", e.Font.Size);
-                        e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), font, Brushes.Crimson, e.Bounds);
+                        e.Graphics.DrawString(model.ToString(), font, Brushes.Crimson, e.Bounds);
                         font.Dispose();
                     }
                     else if (model.SendType == SystemConfig.RecType)
                     {
                         Font font = new Font("微软雅黑", e.Font.Size);
-                        e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), font, Brushes.Blue, e.Bounds);
+                        e.Graphics.DrawString(model.ToString(), font, Brushes.Blue, e.Bounds);
                         font.Dispose();
                     }
                     else if (model.SendType == SystemConfig.ReplyType)
                     {
                         Font font = new Font("微软雅黑", e.Font.Size);
-                        e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), font, Brushes.BlueViolet, e.Bounds);
+                        e.Graphics.DrawString(model.ToString(), font, Brushes.BlueViolet, e.Bounds);
                         font.Dispose();
                     }
                     else
@@ -451,7 +451,7 @@ namespace DotNettyFrom
                         // highlight.
                         using (Brush brush = new SolidBrush(e.ForeColor))
                         {
-                            e.Graphics.DrawString(((ListBox)sender).Items[e.Index].ToString(), e.Font, brush, e.Bounds);
+                            e.Graphics.DrawString(model.ToString(), e.Font, brush, e.Bounds);
                         }
                     }
                 }
@@ -472,7 +472,7 @@ namespace DotNettyFrom
             int index = LBLogShow.SelectedIndex;
             if (index >= 0 && index < LBLogShow.Items.Count)
             {
-                var line = (LBLogShow.SelectedItem as UIInfoModel).ToString();
+                var line = LBLogShow.SelectedItem.ToString();
                 var cmd = CmdUtil.FilterCmd(line);
                 // The clipboard is set only when FilterCmd returns non-blank text. Otherwise it
                 // keeps its previous content.
@@ -488,7 +488,7 @@ namespace DotNettyFrom
             int index = LBLogShow.SelectedIndex;
             if (index >= 0 && index < LBLogShow.Items.Count)
             {
-                var line = (LBLogShow.SelectedItem as UIInfoModel)?.ToString();
+                var line = LBLogShow.SelectedItem?.ToString();
                 if (!line.Trim().Equals(""))
                 {
                     Clipboard.SetDataObject(line);
@@ -501,7 +501,7 @@ namespace DotNettyFrom
             int index = LBLogShow.SelectedIndex;
             if (index >= 0 && index < LBLogShow.Items.Count)
             {
-                var line = (LBLogShow.SelectedItem as UIInfoModel)?.ToString();
+                var line = LBLogShow.SelectedItem?.ToString();
                 var cmd = CmdUtil.FilterCmd(line);
                 if (cmd.Trim().Equals(""))
                 {
@@ -535,7 +535,7 @@ namespace DotNettyFrom
             int index = LBLogShow.SelectedIndex;
             if (index >= 0 && index < LBLogShow.Items.Count)
             {
-                var line = (LBLogShow.SelectedItem as UIInfoModel)?.ToString();
+                var line = LBLogShow.SelectedItem?.ToString();
                 var cmd = CmdUtil.FilterCmd(line);
                 if (cmd.Trim().Equals(""))
                 {

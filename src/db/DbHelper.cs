@@ -344,46 +344,23 @@ namespace DotNettyFrom.db
             using (OleDbCommand cmd = new OleDbCommand(sql, _DbConn))
             {
 
-                OleDbDataAdapter adapter = new OleDbDataAdapter(cmd);
                 using (OleDbDataReader cdr = cmd.ExecuteReader())
                 {
                     while (cdr.Read())
                     {
                         wb = new WvBean();
 
-                        int id = 0;
-                        int my_index = 0;
-                        string myId = "";
-                        string idInfo = "";
-                        string len = "";
-                        string mode = "";
-                        string desp = "";
-                        string default_value = "";
-                        string user_value = "";
-                        string remark = "";
-                        int protocol_no = 0;
-                        id = cdr.GetInt32(0);
-                        my_index = cdr.GetInt32(1);
-                        myId = cdr.GetString(2);
-                        idInfo = CheckUtil.StringIsEmpty(cdr.GetString(3));
-                        len = CheckUtil.StringIsEmpty(cdr.GetString(4));
-                        mode = CheckUtil.StringIsEmpty(cdr.GetString(5));
-                        desp = CheckUtil.StringIsEmpty(cdr.GetString(6));
-                        default_value = CheckUtil.StringIsEmpty(cdr.GetString(7));
-                        user_value = CheckUtil.StringIsEmpty(cdr.GetString(8));
-                        remark = CheckUtil.StringIsEmpty(cdr.GetString(9));
-                        protocol_no = cdr.GetInt32(10);
-                        wb.id = id;
-                        wb.index = my_index;
-                        wb.myId = myId;
-                        wb.idInfo = idInfo;
-                        wb.len = len;
-                        wb.mode = mode;
-                        wb.desp = desp;
-                        wb.defaultValue = default_value;
-                        wb.userValue = user_value;
-                        wb.remark = remark;
-                        wb.protocolNo = protocol_no;
+                        wb.id = cdr.GetInt32(0);
+                        wb.index = cdr.GetInt32(1);
+                        wb.myId = cdr.GetString(2);
+                        wb.idInfo = CheckUtil.StringIsEmpty(cdr.GetString(3));
+                        wb.len = CheckUtil.StringIsEmpty(cdr.GetString(4));
+                        wb.mode = CheckUtil.StringIsEmpty(cdr.GetString(5));
+                        wb.desp = CheckUtil.StringIsEmpty(cdr.GetString(6));
+                        wb.defaultValue = CheckUtil.StringIsEmpty(cdr.GetString(7));
+                        wb.userValue = CheckUtil.StringIsEmpty(cdr.GetString(8));
+                        wb.remark = CheckUtil.StringIsEmpty(cdr.GetString(9));
+                        wb.protocolNo = cdr.GetInt32(10);
                         break;
                     }
                 }

@@ -37,11 +37,11 @@ namespace DotNettyFrom.excel
                 DataSet myDs = new DataSet();
                 try
                 {
-                    OleDbDataAdapter myCommand1 = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", excelOleDbConnection);
-                    myCommand1.Fill(myDs, "Sheet1$");
+                    OleDbDataAdapter sheetAdapter = new OleDbDataAdapter("SELECT * FROM [Sheet1$]", excelOleDbConnection);
+                    sheetAdapter.Fill(myDs, "Sheet1$");
                     if (myDs.Tables.Count>0)
                     {
-                        DataTable mySheet = myDs.Tables[0] as DataTable;
+                        DataTable mySheet = myDs.Tables[0];
                         int cnt = mySheet.Rows.Count;
 
                         // The list is cleared only after the sheet has been read, so a failed open

@@ -29,7 +29,7 @@ namespace  DotNettyFrom.generatecmd
 			// Heartbeats are never answered and are logged only when the setting allows it.
 			if (funcWord== SystemConfig.HeartbeatDownCmdCode)
 			{ 
-				if(SystemConfig.IsLogHeartBeatInfo==true){
+				if(SystemConfig.IsLogHeartBeatInfo){
 					
 					DataModel.ReceCollection.Add(new UIInfoModel("收到心跳", receiveCmd));
 				}
@@ -37,9 +37,7 @@ namespace  DotNettyFrom.generatecmd
 				return null;
 			}
 			
-			{
-				DataModel.ReceCollection.Add(new UIInfoModel("收到", receiveCmd));
-			}
+			DataModel.ReceCollection.Add(new UIInfoModel("收到", receiveCmd));
 			if(funcWord == int.MinValue )
 			{
 				DataModel.ReceCollection.Add(new UIInfoModel("帧错误", receiveCmd).setAction(-1)
