@@ -94,7 +94,7 @@ namespace DotNettyFrom.generatecmd
                 int cmdIdReply = cmdId + 128;
                 frontReply += CmdUtil.FrontWithZero(Utils.tenToHex(cmdIdReply), SystemConfig.FunctionCodeLength*2);
                 frontReply += replyMessage;
-                // The CRC is computed with the first three characters skipped.
+                // The CRC is computed with the first three bytes, 7e7e7e, skipped.
                 frontReply += CmdUtil.CalcCrcCodeSkip(frontReply, 3);
                 DataModel.ReceCollection.Add(new UIInfoModel("读取成功,回复", frontReply).setAction(-1).setSendType(SystemConfig.ReplyType));
                 return frontReply;

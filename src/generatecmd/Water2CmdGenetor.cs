@@ -92,7 +92,7 @@ namespace  DotNettyFrom.generatecmd
 			
 			headStr += replyBody;
 		
-			// The checksum skips the first 3 characters before computing, unlike the login and
+			// The checksum skips the first 3 bytes, 7e7e7e, before computing, unlike the login and
 			// heartbeat frames, which checksum the whole string.
 			headStr += CmdUtil.CalcCrc16CodeSkip(headStr, 3);
 			Console.WriteLine("回复:"+headStr);
